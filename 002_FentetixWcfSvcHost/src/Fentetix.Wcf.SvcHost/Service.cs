@@ -9,7 +9,7 @@ namespace Fentetix.Wcf.ExceptionHandler
     {
         public string GetWelcomeInfo([ParaAtt(CanSetNull=false)]string name) 
         {
-            //1、检查当前方法的指定参数配置了自定义的attribute，如果是，那么检查其参数值是被为null
+            //检查当前方法的指定参数配置了自定义的attribute，如果是，那么检查其参数值是被为null
             //获取当前正在执行的方法
             ParameterInfo paraInfo = MethodBase.GetCurrentMethod().GetParameters()[0];
             ParaAtt att=Attribute.GetCustomAttribute(paraInfo, typeof(ParaAtt)) as ParaAtt;
@@ -26,7 +26,7 @@ namespace Fentetix.Wcf.ExceptionHandler
 
         public int Devide(int x,int y) 
         {
-            //2、检查指定的数是否为0
+            //检查指定的数是否为0
             if (y == 0) 
             {
                 ExceptionMsg msg = new ExceptionMsg();
